@@ -35,6 +35,11 @@ namespace FlexClass
 
 		public static int FeatureNotFound = 12345678;
 
+		unsafe public void Init()
+		{
+			Module1.jobHandle = Module1.lc_new_job();
+		}
+
 		unsafe public void DeInit()
 		{
 			Module1.lc_free_job(Module1.jobHandle);
@@ -45,6 +50,18 @@ namespace FlexClass
 		public bool Checkout(string feature)
 		{
 			return this.Checkout(feature, "1.0");
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool Checkout(string feature, string version)
+		{
+			sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(feature);
+			sbyte* ptr2 = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(version);
+			this.LastFlexErrorCode = Module1.lc_checkout(Module1.jobHandle, ptr, ptr2);
+			this.LastErrorCode = this.MapFlexError(this.LastFlexErrorCode);
+			Marshal.FreeHGlobal((IntPtr)((void*)ptr2));
+			Marshal.FreeHGlobal((IntPtr)((void*)ptr));
+			return this.LastFlexErrorCode == 0;
 		}
 
 		unsafe public void Checkin(string feature)
@@ -83,6 +100,11 @@ namespace FlexClass
 			return result;
 		}
 
+		unsafe private config* FindFeatureConfig(sbyte* feature)
+		{
+			return Module1.lc_get_config(Module1.jobHandle, feature);
+		}
+
 		public int Dummy(int a, int b)
 		{
 			return Module1.rand() + a + b;
@@ -115,7 +137,7 @@ namespace FlexClass
 					{
 						if (ErrCode != -18)
 						{
-							result = FlexErrorCodes.FLEX_NONE;
+							result = FlexErrorCodes.FLEX_NO_ERROR;
 						}
 						else
 						{
@@ -124,7 +146,7 @@ namespace FlexClass
 					}
 					else
 					{
-						result = FlexErrorCodes.FLEX_TOO_MANY_USERS;
+						result = FlexErrorCodes.FLEX_MAX_USERS;
 					}
 				}
 				else

@@ -5,6 +5,11 @@ namespace QuameLor
 	{
 		private anslic_client* LicenseClient;
 
+		unsafe public MelmedexLicense()
+		{
+			this.LicenseClient = Module1.anslic_init();
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool Shutdown()
 		{
